@@ -61,6 +61,8 @@ namespace NorveLor.View
 
             // Carrega as planilhas que podem ser utilizadas como origem dos dados
             sourcesBindingSource.DataSource = this.project.Sources;
+            columnsBindingSource.DataMember = "Columns";
+            dataSheetsComboBox.SelectedIndex = sourcesBindingSource.Position;
 
             columnsChkListBox.ItemCheck += columnsChkListBox_ItemCheck;
         }
@@ -91,7 +93,7 @@ namespace NorveLor.View
         private void sourcesBindingSource_PositionChanged(object sender, EventArgs e)
         {
             // Se não existe nenhum item, ignora
-            if (sourcesBindingSource.Current == null) return;
+            if (sourcesBindingSource.Position < 0) return;
 
             // Troca o cursor para esperar
             Cursor.Current = Cursors.WaitCursor;
@@ -151,7 +153,7 @@ namespace NorveLor.View
         {
             // Se alterou a seleção da coluna dos elementos
             // que deve desmarcar na lista de colunas
-            if (elementColumnComboBox.SelectedIndex >= 0)
+            if (elementColumnComboBox.SelectedIndex >= 0 && elementColumnComboBox.SelectedIndex < columnsChkListBox.Items.Count)
             {
                 columnsChkListBox.SetItemChecked(elementColumnComboBox.SelectedIndex, false);
             }
@@ -353,6 +355,7 @@ namespace NorveLor.View
             this.elementColumnComboBox.DataBindings.Add(new Binding("SelectedValue", this.sourcesBindingSource, "ElementColumn", true));
             this.elementColumnComboBox.DataSource = this.columnsBindingSource;
             this.elementColumnComboBox.DisplayMember = "Name";
+            this.elementColumnComboBox.ValueMember = "Name";
             this.elementColumnComboBox.Dock = DockStyle.Fill;
             this.elementColumnComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             this.elementColumnComboBox.FormattingEnabled = true;
