@@ -6,6 +6,9 @@ using System.Windows.Forms;
 using NorveLor.View;
 using Xunit;
 
+// As janelas do Windows Forms (no Mono) não suportam testes em paralelo
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace NorveLor.Tests
 {
     // Abertura da pasta de trabalho, janela de dados e arquivo shape
