@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Xml;
+using GDA.Maps;
+using GDA.Maps.Data.Providers;
 using Ninna.Common;
 using NorveLor.Controller;
 
@@ -160,9 +163,42 @@ namespace NorveLor
             }
         }
 
+        // Mapa temático da coluna de escores: cada feição do arquivo shape cujo campo de relacionamento
+        // traz o nome de um caso recebe a cor da classe (intervalos iguais do menor ao maior escore)
+        // do escore desse caso; os casos em labels têm o nome escrito no mapa
         public ThematicMapResult BuildThematicMap(int scoreColumn, int classCount, List<object> labels)
         {
-            throw new NotImplementedException();
+            if (string.IsNullOrEmpty(DataSource.ShapeColumn))
+                throw new InvalidOperationException("Choose the relationship field of the shapefile.");
+
+            var scores = Scores.Rows.Cast<DataRow>().ToDictionary(row => (string)row[0], row => (double)row[scoreColumn]);
+            double min = scores.Values.Min(), width = (scores.Values.Max() - min) / classCount;
+            var limits = Enumerable.Range(0, classCount + 1).Select(k => min + k * width).ToArray();
+            var colors = Enumerable.Range(0, classCount).Select(k => ClassColor(k, classCount)).ToArray();
+            var names = labels.Select(l => Convert.ToString(l)).ToList();
+
+            var shapeFile = new ShapeFile(DataSource.ShapeFilename);
+            shapeFile.Open();
+            var map = new Map(shapeFile);
+            map.FillColors = new Color[shapeFile.Features.Length];
+            map.Labels = new string[shapeFile.Features.Length];
+            for (int i = 0; i < shapeFile.Features.Length; i++)
+            {
+                string name = Convert.ToString(shapeFile.Features[i].Attributes[DataSource.ShapeColumn]).Trim();
+                double score;
+                map.FillColors[i] = scores.TryGetValue(name, out score)
+                    ? colors[width > 0 ? Math.Min(classCount - 1, (int)((score - min) / width)) : 0]
+                    : Color.White;
+                map.Labels[i] = names.Contains(name) ? name : null;
+            }
+            return new ThematicMapResult(map, colors, limits);
+        }
+
+        // Cor da classe k de count: do amarelo claro (menores escores) ao vermelho escuro
+        private static Color ClassColor(int k, int count)
+        {
+            double t = count > 1 ? (double)k / (count - 1) : 0;
+            return Color.FromArgb(255, (int)(255 - t * 66), (int)(255 - t * 255), (int)(178 - t * 140));
         }
 
         private static void WriteRow(XmlWriter writer, IEnumerable<object> values)

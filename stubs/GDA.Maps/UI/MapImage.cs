@@ -1,10 +1,13 @@
-// Substituto (stand-in) da biblioteca de mapas GDA.Maps: declaração; o desenho vem com o mapa temático.
+// Substituto (stand-in) da biblioteca de mapas GDA.Maps, que nenhum registro de pacotes serve:
+// só os membros que o NorveLor chama. Mostra o mapa como imagem, sem ferramentas de navegação.
 using System.Windows.Forms;
 
 namespace GDA.Maps.UI
 {
     public class MapImage : PictureBox
     {
+        private Map map;
+
         public enum Tools
         {
             None
@@ -18,6 +21,18 @@ namespace GDA.Maps.UI
 
         public double WheelZoomMagnitude { get; set; }
 
-        public Map Map { get; set; }
+        // Ao receber um mapa, desenha-o no tamanho do controle
+        public Map Map
+        {
+            get { return map; }
+            set
+            {
+                map = value;
+                var old = Image;
+                Image = map == null ? null : map.Render(ClientSize);
+                if (old != null)
+                    old.Dispose();
+            }
+        }
     }
 }
