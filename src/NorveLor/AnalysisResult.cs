@@ -25,7 +25,7 @@ namespace NorveLor
             int n = cases.Length, p = variables.Length;
             var components = Enumerable.Range(1, p).Select(k => "PC" + k).ToArray();
 
-            CollectedData = CaseTable("Collected Data", caseColumn, cases, variables, data);
+            CollectedData = Table("Collected Data", caseColumn, cases, variables, (i, j) => data[i, j]);
 
             // Posição e dispersão de cada variável: média e desvio padrão (n - 1),
             // ou, na técnica robusta, mediana e MAD x 1,4826
@@ -47,7 +47,7 @@ namespace NorveLor
                 if (!(spread[j] > 0))
                     throw new InvalidOperationException(string.Format("The variable {0} does not vary.", variables[j]));
             }
-            Statistics = VariableTable(robustTechnique ? "Medians" : "Means", variables,
+            Statistics = Table(robustTechnique ? "Medians" : "Means", "Variable", variables,
                 robustTechnique ? new[] { "Median", "MAD" } : new[] { "Mean", "Standard Deviation" },
                 (j, k) => k == 0 ? center[j] : spread[j]);
 
@@ -55,11 +55,11 @@ namespace NorveLor
             for (int i = 0; i < n; i++)
                 for (int j = 0; j < p; j++)
                     z[i, j] = (data[i, j] - center[j]) / spread[j];
-            StandartData = CaseTable("Standardized Data", caseColumn, cases, variables, z);
+            StandartData = Table("Standardized Data", caseColumn, cases, variables, (i, j) => z[i, j]);
 
             if (robustTechnique)
             {
-                OutliersPercentage = VariableTable("Outliers", variables, new[] { "Outliers (%)" },
+                OutliersPercentage = Table("Outliers", "Variable", variables, new[] { "Outliers (%)" },
                     (j, k) => 100.0 * Enumerable.Range(0, n).Count(i => Math.Abs(z[i, j]) > 3) / n);
             }
 
@@ -68,7 +68,7 @@ namespace NorveLor
             for (int a = 0; a < p; a++)
                 for (int b = 0; b < p; b++)
                     r[a, b] = Enumerable.Range(0, n).Sum(i => z[i, a] * z[i, b]) / (n - 1);
-            CorrelationMatrix = VariableTable("Correlation Matrix", variables, variables, (a, b) => r[a, b]);
+            CorrelationMatrix = Table("Correlation Matrix", "Variable", variables, variables, (a, b) => r[a, b]);
 
             // Autovalores (do maior para o menor) e autovetores de R
             double[] values;
@@ -96,13 +96,13 @@ namespace NorveLor
             }
 
             // Cargas (coeficiente x raiz do autovalor) e escores (Z vezes os autovetores)
-            PrincipalsComponents = VariableTable("Principal Components", variables, components,
+            PrincipalsComponents = Table("Principal Components", "Variable", variables, components,
                 (j, k) => vectors[j, k] * Math.Sqrt(Math.Max(values[k], 0)));
             var scores = new double[n, p];
             for (int i = 0; i < n; i++)
                 for (int k = 0; k < p; k++)
                     scores[i, k] = Enumerable.Range(0, p).Sum(j => z[i, j] * vectors[j, k]);
-            Scores = CaseTable("Scores", caseColumn, cases, components, scores);
+            Scores = Table("Scores", caseColumn, cases, components, (i, k) => scores[i, k]);
         }
 
         public string Name { get; set; }
@@ -218,37 +218,19 @@ namespace NorveLor
             writer.WriteEndElement();
         }
 
-        // Tabela com a coluna dos casos e uma coluna de números por variável
-        private static DataTable CaseTable(string name, string caseColumn, string[] cases, string[] columns, double[,] values)
+        // Tabela com uma linha por caso (ou variável), o nome dela na primeira coluna e uma coluna de números por item de columns
+        private static DataTable Table(string name, string firstColumn, string[] rows, string[] columns, Func<int, int, double> value)
         {
             var table = new DataTable(name);
-            table.Columns.Add(caseColumn, typeof(string));
+            table.Columns.Add(firstColumn, typeof(string));
             foreach (var c in columns)
                 table.Columns.Add(c, typeof(double));
-            for (int i = 0; i < cases.Length; i++)
+            for (int i = 0; i < rows.Length; i++)
             {
                 var row = new object[columns.Length + 1];
-                row[0] = cases[i];
+                row[0] = rows[i];
                 for (int j = 0; j < columns.Length; j++)
-                    row[j + 1] = values[i, j];
-                table.Rows.Add(row);
-            }
-            return table;
-        }
-
-        // Tabela com uma linha por variável
-        private static DataTable VariableTable(string name, string[] variables, string[] columns, Func<int, int, double> value)
-        {
-            var table = new DataTable(name);
-            table.Columns.Add("Variable", typeof(string));
-            foreach (var c in columns)
-                table.Columns.Add(c, typeof(double));
-            for (int j = 0; j < variables.Length; j++)
-            {
-                var row = new object[columns.Length + 1];
-                row[0] = variables[j];
-                for (int k = 0; k < columns.Length; k++)
-                    row[k + 1] = value(j, k);
+                    row[j + 1] = value(i, j);
                 table.Rows.Add(row);
             }
             return table;

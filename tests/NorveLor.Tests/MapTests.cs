@@ -24,6 +24,16 @@ namespace NorveLor.Tests
             return result;
         }
 
+        // A janela de resultados aberta na aba do mapa temático, como o usuário a vê
+        private static ResultForm MapTab()
+        {
+            var form = new ResultForm(Result("NAME"), false);
+            form.Show();
+            var tabs = DataTests.Find<TabControl>(form, "resultTabControl");
+            tabs.SelectedTab = tabs.TabPages["thematicMapTabPage"];
+            return form;
+        }
+
         private static Color[] LegendColors(Image legend)
         {
             var bitmap = (Bitmap)legend;
@@ -34,11 +44,8 @@ namespace NorveLor.Tests
         [Fact]
         public void MakeMapColoursEachCaseByItsScoreClass()
         {
-            using (var form = new ResultForm(Result("NAME"), false))
+            using (var form = MapTab())
             {
-                form.Show();
-                var tabs = DataTests.Find<TabControl>(form, "resultTabControl");
-                tabs.SelectedTab = tabs.TabPages["thematicMapTabPage"];
                 Assert.Equal(new object[] { "PC1", "PC2", "PC3" }, DataTests.Find<ComboBox>(form, "thematicMapScoreComboBox").Items.Cast<object>());
                 var labels = DataTests.Find<CheckedListBox>(form, "mapsElementsCheckedListBox");
                 Assert.Equal(new object[] { "A", "B", "C", "D" }, labels.Items.Cast<object>());
@@ -69,11 +76,8 @@ namespace NorveLor.Tests
         [Fact]
         public void SelectAllAndUnselectAllSetTheLabels()
         {
-            using (var form = new ResultForm(Result("NAME"), false))
+            using (var form = MapTab())
             {
-                form.Show();
-                var tabs = DataTests.Find<TabControl>(form, "resultTabControl");
-                tabs.SelectedTab = tabs.TabPages["thematicMapTabPage"];
                 var mapImage = DataTests.Find<MapImage>(form, "thematicMapImage");
 
                 DataTests.Find<Button>(form, "selectAllButtons").PerformClick();
