@@ -96,11 +96,15 @@ namespace NorveLor.Tests
         }
 
         [Fact]
-        public void BadCellsAndTooFewVariablesAreRefused()
+        public void BadCellsConstantVariablesAndTooFewVariablesAreRefused()
         {
             var project = Project();
             var error = Assert.Throws<FormatException>(() => project.Calculate(2, English, false));
             Assert.Contains("\"n/a\" in row 3, column X", error.Message);
+
+            foreach (DataRow row in project.Sources[0].Source.Rows)
+                row[2] = 1.0;
+            Assert.Contains("Income does not vary", Assert.Throws<InvalidOperationException>(() => project.Calculate(0, English, false)).Message);
 
             project.Sources[0].WorkColumns[2] = false;
             project.Sources[0].WorkColumns[3] = false;
