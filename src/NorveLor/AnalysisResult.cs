@@ -18,6 +18,9 @@ namespace NorveLor
         // Fator que torna o MAD um estimador do desvio padrão na distribuição normal
         private const double MadFactor = 1.4826;
 
+        // Espaço de nomes do XML do Excel 2003 (SpreadsheetML)
+        private const string ss = "urn:schemas-microsoft-com:office:spreadsheet";
+
         public AnalysisResult(NinnaDataSource dataSource, string caseColumn, string[] cases, string[] variables, double[,] data, bool robustTechnique)
         {
             DataSource = dataSource;
@@ -140,7 +143,6 @@ namespace NorveLor
         // Exporta as tabelas para uma pasta de trabalho XML do Excel 2003 (SpreadsheetML)
         public void ExportExcelXml(string fileName)
         {
-            const string ss = "urn:schemas-microsoft-com:office:spreadsheet";
             var tables = new[] { CollectedData, OutliersPercentage, Statistics, StandartData, CorrelationMatrix, AutoValues, PrincipalsComponents, Scores };
             using (var writer = XmlWriter.Create(fileName, new XmlWriterSettings { Indent = true }))
             {
@@ -203,7 +205,6 @@ namespace NorveLor
 
         private static void WriteRow(XmlWriter writer, IEnumerable<object> values)
         {
-            const string ss = "urn:schemas-microsoft-com:office:spreadsheet";
             writer.WriteStartElement("Row", ss);
             foreach (var value in values)
             {

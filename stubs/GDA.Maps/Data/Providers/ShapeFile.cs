@@ -1,6 +1,7 @@
 // Substituto (stand-in) da biblioteca de mapas GDA.Maps, que nenhum registro de pacotes serve:
 // só os membros que o NorveLor chama. Lê o arquivo shape pelo pacote NetTopologySuite.IO.Esri.Shapefile.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using NetTopologySuite.Features;
 using NetTopologySuite.IO.Esri;
@@ -29,8 +30,16 @@ namespace GDA.Maps.Data.Providers
             using (var reader = Shapefile.OpenRead(filename))
             {
                 FieldNames = reader.Fields.Select(f => f.Name).ToArray();
+                var features = new List<Feature>();
+                bool deleted;
+                Feature feature;
+                while (reader.Read(out deleted, out feature))
+                {
+                    if (!deleted)
+                        features.Add(feature);
+                }
+                Features = features.ToArray();
             }
-            Features = Shapefile.ReadAllFeatures(filename);
         }
 
         public void Dispose()
