@@ -70,6 +70,18 @@ namespace NorveLor.Tests
         }
 
         [Fact]
+        public void MainWindowClosesWithDataWindowWithoutShapeFile()
+        {
+            using (var main = new MainForm())
+            {
+                main.Show();
+                main.OpenDataSource(DataFile("data.xlsx"));
+                main.Close();
+                Assert.True(main.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void ShapeFileGivesItsFieldNames()
         {
             var source = new NorveLorProject(DataFile("data.xlsx")).Sources[0];
@@ -77,6 +89,7 @@ namespace NorveLor.Tests
 
             source.ShapeFilename = DataFile("map.shp");
             Assert.Equal(new[] { "NAME" }, source.ShapeFeaturesColumns);
+            Assert.Equal("NAME", source.ShapeColumn);
 
             // Um arquivo que não é shape é recusado e nada muda
             Assert.ThrowsAny<Exception>(() => source.ShapeFilename = DataFile("data.xlsx"));

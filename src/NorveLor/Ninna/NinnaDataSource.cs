@@ -52,7 +52,7 @@ namespace Ninna.Common
                     ShapeFeaturesColumns = shapeFile.FieldNames;
                 }
                 shapeFilename = value;
-                ShapeColumn = null;
+                ShapeColumn = ShapeFeaturesColumns.Length > 0 ? ShapeFeaturesColumns[0] : null;
             }
         }
 

@@ -452,7 +452,7 @@ namespace NorveLor.View
             // 
             // shapeColumnComboBox
             // 
-            this.shapeColumnComboBox.DataBindings.Add(new Binding("SelectedItem", this.sourcesBindingSource, "ShapeColumn", true));
+            this.shapeColumnComboBox.DataBindings.Add(new Binding("SelectedItem", this.sourcesBindingSource, "ShapeColumn", true) { DataSourceNullValue = null });
             this.shapeColumnComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             this.shapeColumnComboBox.Enabled = false;
             this.shapeColumnComboBox.FormattingEnabled = true;
