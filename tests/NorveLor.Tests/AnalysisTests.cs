@@ -39,10 +39,14 @@ namespace NorveLor.Tests
             {
                 main.Show();
                 var form = main.OpenDataSource(DataTests.DataFile("data.xlsx"));
+                var before = DateTime.Now;
                 DataTests.Find<Button>(form, "beginAnalyseButton").PerformClick();
+                var after = DateTime.Now;
 
+                // O título traz a data e a hora (relógio de 24 horas) do início da análise
                 var result = main.MdiChildren.OfType<ResultForm>().Single();
-                Assert.StartsWith("[data] - ", result.Text);
+                Assert.Contains(result.Text, Enumerable.Range(0, (int)(after - before).TotalSeconds + 2)
+                    .Select(s => "[data] - " + before.AddSeconds(s).ToString("dd-MM-yyyy HH:mm:ss")));
                 var tabs = DataTests.Find<TabControl>(result, "resultTabControl").TabPages.Cast<TabPage>().Select(t => t.Name);
                 Assert.Equal(new[] { "collectedDataTabPage", "meansTabPage", "standartDataTabPage", "correlationMatrixTabPage",
                     "autovaluesTabPage", "principalsComponentsTabPage", "scoresTabPage" }, tabs);

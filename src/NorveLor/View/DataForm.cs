@@ -178,7 +178,7 @@ namespace NorveLor.View
             
 
             // Abre o formulário com os resultados
-            result.Name = "[" + project.Name + "] - " + DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss");
+            result.Name = "[" + project.Name + "] - " + DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss");
             var form = new ResultForm(result, chkEnableRobustTechnique.Checked);
 
             // Coloca no parent
