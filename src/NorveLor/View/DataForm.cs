@@ -54,7 +54,7 @@ namespace NorveLor.View
             //Array classificado pelo Name
             Array.Sort(cultureInfos, new CultureInfoComparer());
             //Busca a cultura atualmente escolhida no sistema como da estação trabalho como padrão.
-            int index = Array.FindIndex(cultureInfos, ci1 => ((CultureInfo)ci1).Name == CultureInfo.CurrentCulture.Name);
+            int index = Array.FindIndex(cultureInfos, ci => ci.Name == CultureInfo.CurrentCulture.Name);
             //Configura a tabela com a lista de culturas
             cultureInfosBindingSource.DataSource = cultureInfos;
             cultureInfosBindingSource.Position = index;
@@ -146,7 +146,7 @@ namespace NorveLor.View
                 e.NewValue = CheckState.Unchecked;
                 return;
             }
-            source.WorkColumns[e.Index] = e.NewValue == CheckState.Checked ? true : false;
+            source.WorkColumns[e.Index] = e.NewValue == CheckState.Checked;
         }
 
         private void elementColumnComboBox_SelectedIndexChanged(object sender, EventArgs e)
