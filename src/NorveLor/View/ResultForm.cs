@@ -164,10 +164,10 @@ namespace NorveLor.View
         /// <param name="e"></param>
         private void selectVariablesAutovetorButton_Click(object sender, EventArgs e)
         {
-            string[] varaiblesSelected = result.SelectVariables(autovectorComboBox.SelectedIndex, decimal.ToSingle(autovectorWeightNud.Value));
+            string[] selectedVariables = result.SelectVariables(autovectorComboBox.SelectedIndex, decimal.ToSingle(autovectorWeightNud.Value));
 			
         	resultVariablesSelectedTextBox.Text = Language.ResultForm_PrincipalComponent + " " + (autovectorComboBox.SelectedIndex + 1) + "\r\n\r\n";
-        	foreach (String s in varaiblesSelected)
+        	foreach (String s in selectedVariables)
                 resultVariablesSelectedTextBox.Text += s + "\r\n";
 
             resultSelectedVariablesGroupBox.Visible = true;
@@ -207,12 +207,12 @@ namespace NorveLor.View
                 return;
             }
 
-            List<object> Labels = new List<object>(); 
+            List<object> labels = new List<object>();
 
-            CheckedListBox.CheckedIndexCollection labels = mapsElementsCheckedListBox.CheckedIndices;
-			for (int i = 0; i < labels.Count; i++)
+            CheckedListBox.CheckedIndexCollection checkedIndices = mapsElementsCheckedListBox.CheckedIndices;
+			for (int i = 0; i < checkedIndices.Count; i++)
 			{
-				Labels.Add(result.CollectedData.Rows[labels[i]][0]) ; 
+				labels.Add(result.CollectedData.Rows[checkedIndices[i]][0]);
 			}
 			    
             try
@@ -220,15 +220,15 @@ namespace NorveLor.View
                 ThematicMapResult newMap = result.BuildThematicMap(
                     thematicMapScoreComboBox.SelectedIndex + 1,
                     (int)numberOfClassNud.Value,
-                    Labels);
+                    labels);
 
                 if (thematicMap != null)
                     thematicMap.Dispose();
                 thematicMap = newMap;
             }
-            catch (Exception p)
+            catch (Exception ex)
             {
-            	MessageBox.Show(Language.ResultForm_ErrorOnLoadMap + "\r\n" + p.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            	MessageBox.Show(Language.ResultForm_ErrorOnLoadMap + "\r\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             	return;
             }
 
