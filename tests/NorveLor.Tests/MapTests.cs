@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using GDA.Maps.UI;
+using NorveLor.Controller;
 using NorveLor.View;
 using Xunit;
 
@@ -37,8 +38,8 @@ namespace NorveLor.Tests
         private static Color[] LegendColors(Image legend)
         {
             var bitmap = (Bitmap)legend;
-            int rows = (bitmap.Height - 8) / 18;
-            return Enumerable.Range(0, rows).Select(k => bitmap.GetPixel(12, 4 + 18 * k + 7)).ToArray();
+            int rows = (bitmap.Height - 8) / ThematicMapResult.LegendRowHeight;
+            return Enumerable.Range(0, rows).Select(k => bitmap.GetPixel(12, 4 + ThematicMapResult.LegendRowHeight * k + 7)).ToArray();
         }
 
         [Fact]
